@@ -1,4 +1,4 @@
-// Plays Unity's part: creates the scene's components, sends them Unity's messages and prints the results.
+// Plays Unity's part: sends the scene's components Unity's messages and prints the results.
 using System;
 using UnityEngine;
 

@@ -37,6 +37,7 @@ public class InterstitialAds : MonoBehaviour
         if (adsShowed >= 2 && this.interstitial.IsLoaded())
         {
             this.interstitial.Show();
+            RequestInterstitial();
             PlayerPrefs.SetInt("AdsShowed", 0);
         }
         else if (adsShowed < 2)

@@ -22,6 +22,13 @@ public class RewardedVideo : MonoBehaviour
         RequestRewardedVideo();
     }
 
+    private void OnDestroy()
+    {
+        this.rewardBasedVideo.OnAdRewarded -= this.HandleRewardBasedVideoRewarded;
+        this.rewardBasedVideo.OnAdFailedToLoad -= this.HandleRewardBasedVideoFailedToLoad;
+        this.rewardBasedVideo.OnAdClosed -= this.HandleRewardBasedVideoClosed;
+    }
+
     // Update is called once per frame
     void Update()
     {

@@ -38,7 +38,6 @@ namespace GoogleMobileAds.Api
             this.name = "Banner " + adUnitId + " at " + position + ": ";
         }
 
-        // A banner is shown once loaded.
         public void LoadAd(AdRequest request)
         {
             this.Show();
@@ -60,7 +59,7 @@ namespace GoogleMobileAds.Api
         }
     }
 
-    // Loaded once, it stays loaded until Destroy.
+    // Single use: loaded until shown or destroyed.
     public class InterstitialAd
     {
         private string adUnitId;
@@ -84,6 +83,7 @@ namespace GoogleMobileAds.Api
         public void Show()
         {
             Console.WriteLine("Interstitial " + this.adUnitId + " shown");
+            this.loaded = false;
         }
 
         public void Destroy()

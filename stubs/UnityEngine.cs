@@ -6,7 +6,7 @@ namespace UnityEngine
 {
     public class MonoBehaviour
     {
-        // Calls the named method on this component, public or not, as Unity calls Start, Update and OnDestroy.
+        // Calls the named method, public or not, as Unity calls Start, Update and OnDestroy.
         public void SendMessage(string methodName)
         {
             this.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, null);

@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// One class: the tests share PlayerPrefs, the rewarded video and the console, so they run one at a time.
+// One class, so the tests sharing PlayerPrefs, the rewarded video and the console run in turn.
 public class AdsTests
 {
     private StringWriter output = new StringWriter();
@@ -42,13 +42,17 @@ public class AdsTests
         PlayerPrefs.SetInt("AdsShowed", 0);
         InterstitialAds interstitial = new InterstitialAds();
         interstitial.SendMessage("Start");
-        interstitial.ShowInter();
-        interstitial.ShowInter();
-        Assert.Equal("", this.output.ToString());
-        interstitial.ShowInter();
-        Assert.Equal(0, PlayerPrefs.GetInt("AdsShowed", 0));
-        string shown = this.output.ToString();
-        Assert.Equal("Interstitial YOUR_INTERSTITIAL_AD_UNIT_ID shown" + Environment.NewLine, shown);
+        string shown = "";
+        for (int call = 1; call <= 6; call++)
+        {
+            interstitial.ShowInter();
+            Assert.Equal(call % 3, PlayerPrefs.GetInt("AdsShowed", 0));
+            if (call % 3 == 0)
+            {
+                shown += "Interstitial YOUR_INTERSTITIAL_AD_UNIT_ID shown" + Environment.NewLine;
+            }
+            Assert.Equal(shown, this.output.ToString());
+        }
 
         interstitial.SendMessage("OnDestroy");
         for (int i = 0; i < 3; i++)
